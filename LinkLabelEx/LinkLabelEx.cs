@@ -31,7 +31,7 @@ namespace LinkLabelEx
             {
                 if (this.OverrideCursor == Cursors.Hand)
                 {
-                    SetCursor(new HandleRef(LinkLabelEx.Hand, Hand.Handle));
+                    SetCursor(new HandleRef(Hand, Hand.Handle));
                     return;
                 }
 
